@@ -79,11 +79,11 @@ namespace SkinSelect
             // background and the logo box stays empty.
             if (File.Exists(this.LoLPath + @"Air\assets\images\backgrounds\pvp_landingBackground.jpg"))
             {
-                this.BackgroundImage = new Bitmap(this.LoLPath + @"Air\assets\images\backgrounds\pvp_landingBackground.jpg");
+                this.BackgroundImage = new Bitmap((this.LoLPath + @"Air\assets\images\backgrounds\pvp_landingBackground.jpg").Replace('\\', Path.DirectorySeparatorChar));
             }
             if (File.Exists(this.LoLPath + @"air\assets\images\chrome\logo\logo_512_lolFramedGlow.png"))
             {
-                pictureBoxLogo.Image = new Bitmap(this.LoLPath + @"air\assets\images\chrome\logo\logo_512_lolFramedGlow.png");
+                pictureBoxLogo.Image = new Bitmap((this.LoLPath + @"air\assets\images\chrome\logo\logo_512_lolFramedGlow.png").Replace('\\', Path.DirectorySeparatorChar));
             }
             
             // The order of these lists is the skin index. Box and label n show Skins[n], and n ==
@@ -510,7 +510,7 @@ namespace SkinSelect
                     {
                         // Each preview is loaded as a new Bitmap every time the champion is shown,
                         // and the previous Image is replaced.
-                        pictureBoxes[index].Image = new Bitmap(i.Image);
+                        pictureBoxes[index].Image = new Bitmap(i.Image.Replace('\\', Path.DirectorySeparatorChar));
                     }
                     else
                     {
@@ -549,7 +549,7 @@ namespace SkinSelect
             {
                 if (File.Exists(champ.Skins[champ.Selected].Background))
                 {
-                    this.BackgroundImage = new Bitmap(champ.Skins[champ.Selected].Background);
+                    this.BackgroundImage = new Bitmap(champ.Skins[champ.Selected].Background.Replace('\\', Path.DirectorySeparatorChar));
                 }
                 else
                 {
@@ -1630,7 +1630,7 @@ namespace SkinSelect
                     {
                         // An image file that exists but cannot be decoded falls back to the
                         // placeholder, the same as a missing file.
-                        item.picBox.Image = new Bitmap(path + item.imgPath);
+                        item.picBox.Image = new Bitmap((path + item.imgPath).Replace('\\', Path.DirectorySeparatorChar));
                     }
                     catch (Exception)
                     {
