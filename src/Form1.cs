@@ -704,6 +704,12 @@ namespace SkinSelect
 
         private void MouseOverLeave(int i)
         {
+            // Under Mono a new border recreates the box's window, which reports a leave while the
+            // cursor is still inside. Unframing then would recreate it again, without end.
+            if (pictureBoxes[i].ClientRectangle.Contains(pictureBoxes[i].PointToClient(Cursor.Position)))
+            {
+                return;
+            }
             Cursor = Cursors.Default;
             pictureBoxes[i].BorderStyle = BorderStyle.None;
         }
@@ -1061,9 +1067,17 @@ namespace SkinSelect
         {
             foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
             {
-                if (process.ProcessName.Contains(name))
+                try
                 {
-                    return true;
+                    if (process.ProcessName.Contains(name))
+                    {
+                        return true;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // Under Mono the name is read after the listing, so a process that has
+                    // exited in between throws here. It is not running, so it is passed over.
                 }
             }
             return false;
