@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts the program on a stand-in game folder (made once by stubs/GameFolder) under Mono.
 # Usage: stubs/start.sh [game folder]   (default /tmp/skinselect-game)
-# The settings file beside the program is written only when there is none, so choices saved by
-# the last run stay; delete src/bin/Debug/net48/SkinSelect.ini to be asked for the folder instead.
+# The settings file beside the program is written only when the folder is made, so choices saved
+# by the last run stay; delete src/bin/Debug/net48/SkinSelect.ini to be asked for the folder.
 set -e
 cd "$(dirname "$0")/.."
 game=${1:-/tmp/skinselect-game}
@@ -10,8 +10,6 @@ dotnet build stubs/GameFolder -v q -nologo
 bin=src/bin/Debug/net48
 if [ ! -d "$game" ]; then
   MONO_IOMAP=all mono stubs/GameFolder/bin/Debug/net48/GameFolder.exe "$game"
-fi
-if [ ! -f "$bin/SkinSelect.ini" ]; then
   echo "LoLPath=$(cd "$game" && pwd)/" > "$bin/SkinSelect.ini"
 fi
 MONO_IOMAP=all exec mono "$bin/SkinSelect.exe"
