@@ -67,12 +67,13 @@ namespace SkinSelect
                         {
                             foreach (string f in skin.Files)
                             {
-                                string name = @"DATA\Characters\" + c.Path + @"\" + f.Split('|')[0];
+                                string name = "DATA/Characters/" + c.Path + "/" + f.Split('|')[0];
                                 if (c.Path == "Particles")
                                 {
-                                    name = @"DATA\Particles\" + f;
+                                    name = "DATA/Particles/" + f;
                                 }
-                                Entry(zip, names, name.Replace('\\', '/'), Encoding.UTF8.GetBytes(name.Replace('\\', '/')));
+                                name = name.Replace('\\', '/');
+                                Entry(zip, names, name, Encoding.UTF8.GetBytes(name));
                             }
                         }
                     }
