@@ -377,7 +377,8 @@ namespace SkinSelect
         }
 
         /// <summary>
-        /// Saves the game path and the selected skin index of every champion. Only the keys written
+        /// Saves the game path, and the selected skin index and default items of every champion,
+        /// with its recommended items where they differ from the defaults. Only the keys written
         /// here survive a save. Dictionary.Add throws if two champions share a Name.
         /// </summary>
         public void WriteIni()
@@ -389,6 +390,11 @@ namespace SkinSelect
             foreach (Champion ch in Champions.List)
             {
                 dict.Add(ch.Name + " Skin", ch.Selected.ToString());
+                dict.Add(ch.Name + " DefaultItems", string.Join(",", ch.defaultItems));
+                if (!checkIfDefaultItems(ch))
+                {
+                    dict.Add(ch.Name + " Items", string.Join(",", ch.recommendedItems));
+                }
             }
 
             ini.Write(Program.iniFile, dict);
@@ -1200,6 +1206,16 @@ namespace SkinSelect
             MouseOverEnter(7);
         }
 
+        private void pictureBox8_MouseHover(object sender, EventArgs e)
+        {
+            MouseOverEnter(7);
+        }
+
+        private void pictureBox8_MouseLeave(object sender, EventArgs e)
+        {
+            MouseOverLeave(7);
+        }
+
         private void checkBox1_blood_CheckedChanged(object sender, EventArgs e)
         {
 
@@ -1799,7 +1815,10 @@ namespace SkinSelect
 
         private void buttonSaveItems_Click(object sender, EventArgs e)
         {
-            saveItemsToDisk(Champions.List[listBox1.SelectedIndex]);
+            if (IsSelectIndexValid())
+            {
+                saveItemsToDisk(Champions.List[listBox1.SelectedIndex]);
+            }
         }
 
         private void picBox_MouseEnter(object sender, EventArgs e)
@@ -2025,12 +2044,18 @@ namespace SkinSelect
         /// <summary>
         /// Writes the recommended set into the champion's inibin extracted to the Game folder. The
         /// data is read in full, patched in place, then rewritten over the same length. Every id
-        /// must parse as an integer.
+        /// must parse as an integer. Without the inibin in the archive nothing is written.
         /// </summary>
         private void saveItemsToDisk(Champion champ)
         {
             string path = ExtractInibin(champ);
             byte[] data;
+
+            if (path == "")
+            {
+                MessageBox.Show("Recommended items for " + champ.Name + " were not saved: " + LoLPath + HeroClient + " has no inibin for it!");
+                return;
+            }
 
             using (var fs = File.Open(path, FileMode.Open))
             {

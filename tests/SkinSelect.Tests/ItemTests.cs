@@ -15,8 +15,10 @@ namespace SkinSelect.Tests
             using (Game game = new Game())
             {
                 game.Open();
-                game.Select("Annie");
                 game.Click("buttonItems_Click");
+                // Save with no champion selected does nothing.
+                Assert.Null(Game.Dismiss(() => game.Click("buttonSaveItems_Click")));
+                game.Select("Annie");
                 Items items = game.Get<Items>("items");
                 Dictionary<Stats, CheckBox> checks = game.Get<Dictionary<Stats, CheckBox>>("checkBoxes");
                 PictureBox[] slots = game.Get<PictureBox[]>("recommendedItems");

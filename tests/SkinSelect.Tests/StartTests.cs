@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -77,12 +78,15 @@ namespace SkinSelect.Tests
         {
             using (Game game = new Game())
             {
-                File.WriteAllText(Program.iniFile, "LoLPath=" + game.Dir + "\n");
+                File.WriteAllText(Program.iniFile, "LoLPath=" + game.Dir + "\nNunu DefaultItems=1001,1004,1006,1011,1018,1026\n");
                 Game.RunProgram(form =>
                 {
                     game.Form = form;
                     game.Select("Ashe");
                     game.Click("pictureBox3_Click");
+                    game.Click("buttonItems_Click");
+                    game.Call("picBox_Click", game.Get<Items>("items").Dict["3031"].picBox, EventArgs.Empty);
+                    game.Call("recommendedItems_Click", game.Get<PictureBox[]>("recommendedItems")[0], EventArgs.Empty);
                     game.Form = null;
                 });
 
@@ -90,15 +94,20 @@ namespace SkinSelect.Tests
                 Assert.Equal(game.Dir, saved["LoLPath"]);
                 Assert.Equal("2", saved["Ashe Skin"]);
                 Assert.Equal("0", saved["Annie Skin"]);
+                Assert.Equal("1001,1004,1006,1011,1018,1026", saved["Nunu DefaultItems"]);
 
                 int ashe = -1;
+                string[] asheItems = null;
                 Game.RunProgram(form =>
                 {
                     game.Form = form;
-                    ashe = game.Champions.First(c => c.Name == "Ashe").Selected;
+                    Champion champ = game.Champions.First(c => c.Name == "Ashe");
+                    ashe = champ.Selected;
+                    asheItems = champ.recommendedItems;
                     game.Form = null;
                 });
                 Assert.Equal(2, ashe);
+                Assert.Equal("3031", asheItems[0]);
             }
         }
     }
