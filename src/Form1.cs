@@ -2049,13 +2049,12 @@ namespace SkinSelect
         private void saveItemsToDisk(Champion champ)
         {
             string path = ExtractInibin(champ);
-            byte[] data;
-
             if (path == "")
             {
                 MessageBox.Show("Recommended items for " + champ.Name + " were not saved: " + LoLPath + HeroClient + " has no inibin for it!");
                 return;
             }
+            byte[] data;
 
             using (var fs = File.Open(path, FileMode.Open))
             {

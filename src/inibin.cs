@@ -1,3 +1,5 @@
+using System;
+
 namespace SkinSelect
 {
     /// <summary>
@@ -18,13 +20,13 @@ namespace SkinSelect
         /// </summary>
         public static void SetRecommendedItems(int[] items, byte[] data, int offset, int length)
         {
-            int flags = data[offset + 3] | (data[offset + 4] << 8);
+            int flags = BitConverter.ToUInt16(data, offset + 3);
             if ((flags & 0x0001) == 0)
             {
                 return;
             }
 
-            int count = data[offset + 5] | (data[offset + 6] << 8);
+            int count = BitConverter.ToUInt16(data, offset + 5);
             int keys = offset + 7;
             int values = keys + count * 4;
             if (values + count * 4 > offset + length)
@@ -34,15 +36,10 @@ namespace SkinSelect
 
             for (int i = 0; i < count; i++)
             {
-                uint key = (uint)(data[keys + i * 4] | (data[keys + i * 4 + 1] << 8) | (data[keys + i * 4 + 2] << 16) | (data[keys + i * 4 + 3] << 24));
+                uint key = BitConverter.ToUInt32(data, keys + i * 4);
                 if (key >= RecommendedItem1 && key < RecommendedItem1 + items.Length)
                 {
-                    int item = items[key - RecommendedItem1];
-                    int pos = values + i * 4;
-                    data[pos] = (byte)item;
-                    data[pos + 1] = (byte)(item >> 8);
-                    data[pos + 2] = (byte)(item >> 16);
-                    data[pos + 3] = (byte)(item >> 24);
+                    BitConverter.GetBytes(items[key - RecommendedItem1]).CopyTo(data, values + i * 4);
                 }
             }
         }

@@ -96,9 +96,15 @@ namespace SkinSelect.Tests
                 }
             };
             timer.Start();
-            act();
-            timer.Stop();
-            timer.Dispose();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
             return text;
         }
 
