@@ -1230,12 +1230,10 @@ namespace SkinSelect
         private void textBox1_KeyUp(object sender, KeyEventArgs e)
         {
 
-            string SearchText = "";
-            SearchText = textBox1.Text;
+            string SearchText = textBox1.Text;
             for (int i = 0; i < listBox1.Items.Count; i++)
             {
-                string Champ = "";
-                Champ = listBox1.Items[i].ToString();
+                string Champ = listBox1.Items[i].ToString();
                 if (Champ.ToUpper().Contains(SearchText.ToUpper()))
                 {
                     listBox1.SelectedItem = listBox1.Items[i];
@@ -1253,8 +1251,7 @@ namespace SkinSelect
             this.listBox1.DrawMode = DrawMode.OwnerDrawFixed;
             e.DrawBackground();
             Brush myBrush = Brushes.Black;
-            string ChampName = "";
-            ChampName = listBox1.Items[e.Index].ToString();
+            string ChampName = listBox1.Items[e.Index].ToString();
             if (ChampName.IndexOf("(NEW)") > 0)
             {
                 myBrush = Brushes.Red;
