@@ -1320,7 +1320,7 @@ namespace SkinSelect
 
             // path already ends with the game folder, so this gives the item image folder used to
             // load each icon.
-            path += @"\air\assets\images\items\";
+            path += itemPath;
             items = new Items();
             locX = 140;
             locY = 5;
