@@ -12,7 +12,7 @@ namespace SkinSelect
         /// <summary>
         /// The key of recommended item #1. Items #2 to #6 follow it.
         /// </summary>
-        const uint RecommendedItem1 = 73050088;
+        public const uint RecommendedItem1 = 73050088;
 
         /// <summary>
         /// Writes items[0..5] into the values of the recommended item keys of the inibin held in

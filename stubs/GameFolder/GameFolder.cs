@@ -107,7 +107,7 @@ namespace SkinSelect
             w.Write((ushort)6);
             for (uint k = 0; k < 6; k++)
             {
-                w.Write(73050088 + k);
+                w.Write(inibin.RecommendedItem1 + k);
             }
             for (int k = 0; k < 6; k++)
             {
