@@ -116,7 +116,7 @@ namespace SkinSelect.Tests
 
             inibin.SetRecommendedItems(items, data, 3, data.Length - 3);
 
-            byte[] expected = (byte[])ms.ToArray().Clone();
+            byte[] expected = ms.ToArray();
             BitConverter.GetBytes(1006).CopyTo(expected, 3 + 7 + 20 + 4);
             BitConverter.GetBytes(1001).CopyTo(expected, 3 + 7 + 20 + 8);
             BitConverter.GetBytes(1003).CopyTo(expected, 3 + 7 + 20 + 16);
